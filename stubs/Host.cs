@@ -75,8 +75,8 @@ namespace NationalInstruments.Conversion.Classic.Converters
     public static class RemoteNativeTargetConversionHelpers
     {
         public static void CopyRemoteNativeTargetPropertiesFromItem(ItemNode item, IProcess target,
-            ProjectConversionContext context)
-            => item.Settings.ToList().ForEach(setting => target.Properties[setting.Key] = setting.Value);
+            ProjectConversionContext context) =>
+            item.Settings.ToList().ForEach(setting => target.Properties[setting.Key] = setting.Value);
 
         public static ConvertedProjectItem CreateConvertedProjectItemFromContent(ItemNode item,
             ConvertedProjectItem parent, ProjectConversionContext context, IProcess content) =>
